@@ -4,8 +4,6 @@ using UnityEngine.UI;
 
 public partial class CollisionCheck : MonoBehaviour {
 
-	public Sprite circle;
-	int BpValue;
 	/// <summary>
 	/// Unity calls this on every physics step while the two colliders overlap, so each branch below
 	/// advances its progress once per step and not once per drag.
