@@ -8,7 +8,8 @@ using UnityEngine;
 public class EasyTween : MonoBehaviour
 {
     const float fadeTime = 0.5f;
-    bool shown = true;
+    /// <summary>Whether the last call faded the object in (it starts shown).</summary>
+    public bool shown { get; private set; } = true;
 
     /// <summary>Wired by the scene: the screen's LoadScene or FadeAnimFinish.</summary>
     public Action animationEnd;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -6,9 +7,13 @@ using Xunit;
 /// <summary>Each test starts from an empty engine and the surgery state's start values.</summary>
 public abstract class GameTest
 {
+    /// <summary>The levels the game asked for, in order.</summary>
+    protected readonly List<string> loads = new List<string>();
+
     protected GameTest()
     {
         Host.Reset();
+        Host.sceneBuilder = loads.Add;
         StaticVariables.resetAllVariables();
         StaticVariables.SelectedCategory = StaticVariables.SelectedGeneralCategory = 1;
         StaticVariables.SelectedPlasticSurgeryCategory = StaticVariables.SelectedHeartSurgeryCategory = 1;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ChartboostSDK;
 using PelderixAdSdk;
 using UnityEngine;
@@ -7,23 +8,19 @@ using Xunit;
 public class MainMenuTests : GameTest
 {
     MainMenuScript menu;
-    SoundEffectPlay sounds;
-    AudioSource music;
+    Screen screen;
 
     void Build(int musicSetting)
     {
         PlayerPrefs.SetInt("Music", musicSetting);
-        sounds = Add<SoundEffectPlay>("SoundEffects");
-        sounds.gameObject.AddComponent<AudioSource>();
-        sounds.buttonSound = new AudioClip();
-        music = Add<AudioSource>("BackgroundMusic");
-        if (musicSetting == 1) music.Play();
+        screen = new Screen();
+        if (musicSetting == 1) screen.music.Play();
         foreach (string button in new[] { "PlayButton", "RateusButton", "MoreAppsButton" })
             Add<TweenPosition>(button).enabled = false;
         Add<Image>("eyeClose").enabled = false;
         menu = Add<MainMenuScript>("MainMenu");
-        menu.FadeObject = Add<EasyTween>("Fade").gameObject;
-        menu.FadeObject.GetComponent<EasyTween>().animationEnd = menu.LoadScene;
+        menu.FadeObject = screen.fade.gameObject;
+        screen.fade.animationEnd = menu.LoadScene;
     }
 
     [Fact]
@@ -31,7 +28,7 @@ public class MainMenuTests : GameTest
     {
         Build(1);
         Host.Frame();
-        Assert.False(music.isPlaying);
+        Assert.False(screen.music.isPlaying);
     }
 
     [Fact]
@@ -39,7 +36,7 @@ public class MainMenuTests : GameTest
     {
         Build(0);
         Host.Frame();
-        Assert.True(music.isPlaying);
+        Assert.True(screen.music.isPlaying);
         Host.Run(1);
         Assert.True(Find<TweenPosition>("PlayButton").enabled);
         Assert.False(Find<TweenPosition>("RateusButton").enabled);
@@ -57,7 +54,7 @@ public class MainMenuTests : GameTest
 
         menu.PlayButtonPress();
         Host.Frame();
-        Assert.Equal(new[] { sounds.buttonSound, sounds.buttonSound, sounds.buttonSound }, sounds.audio.playedOneShots);
+        Assert.Equal(Enumerable.Repeat(screen.sounds.buttonSound, 3), screen.effects.playedOneShots);
         Assert.True(menu.FadeObject.activeSelf);
         Assert.True(Host.RunUntil(() => Application.loadedLevelName == "SelectionCategory", 1));
         Assert.Empty(Host.errors);
