@@ -1393,9 +1393,10 @@ public class TouchTool : MonoBehaviour {
 	}
 	/// <summary>
 	/// Application.LoadLevel takes the scene name, so the name must match a scene in the build
-	/// settings.
+	/// settings. The surgery state is reset first, as HomeButton does.
 	/// </summary>
 	public void FadeAnimFinish(){
+		StaticVariables.resetAllVariables ();
 		Application.LoadLevel ("StageSelection");
 	}
 
