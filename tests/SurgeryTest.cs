@@ -118,6 +118,21 @@ public abstract class SurgeryTest : GameTest
         Host.Run(0.3f);
     }
 
+    /// <summary>Begins a drag on the tray and holds its tool on each target in turn for the given time, then lets go.</summary>
+    protected void Hold(string tray, float seconds, params string[] targets)
+    {
+        Host.Run(0.3f);
+        RectTransform held = Rect(tray);
+        tool.BeginDrag(held);
+        foreach (string target in targets)
+        {
+            Input.mousePosition = GameObject.Find(target).transform.position;
+            tool.Drag(held);
+            Host.Run(seconds);
+        }
+        tool.EndDrag(held);
+    }
+
     protected static void Unlocks(string tray, float seconds = 10)
     {
         Assert.True(Host.RunUntil(() => GameObject.Find(tray) && GameObject.Find(tray).tag == "Untagged", seconds), tray + " stays locked " + string.Join("\n", Host.errors));
