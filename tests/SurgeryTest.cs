@@ -34,7 +34,7 @@ public abstract class SurgeryTest : GameTest
     /// its name with, after a colon, letters for what it holds: i Image, o Image off, c CollisionCheck with
     /// a box, b a box, r a Rigidbody2D with a box (a moving tool,
     /// which stays where its parent is), d its box off, n tagged NotMove, h
-    /// inactive, t TweenPosition off, s TweenScale off, a AudioSource, p ParticleSystem, u Button, f an
+    /// inactive, t TweenPosition off, s TweenScale off, a AudioSource, p ParticleSystem, u Button, x Text, m ToolMove, f an
     /// empty fill (Image with fillAmount 0). Other objects with a box stand apart on a wide circle, so that
     /// nothing touches before it is dragged there and nothing crosses another on its way home.
     /// </summary>
@@ -70,6 +70,8 @@ public abstract class SurgeryTest : GameTest
                 if (flags.Contains('a')) go.AddComponent<AudioSource>();
                 if (flags.Contains('p')) go.AddComponent<ParticleSystem>();
                 if (flags.Contains('u')) go.AddComponent<Button>();
+                if (flags.Contains('x')) go.AddComponent<Text>();
+                if (flags.Contains('m')) go.AddComponent<ToolMove>();
                 if (flags.Contains('h')) go.SetActive(false);
             }
         }
@@ -118,6 +120,21 @@ public abstract class SurgeryTest : GameTest
         Host.Run(0.3f);
     }
 
+    /// <summary>Presses a ToolMove tool, drags it over each target for a frame, and lets go.</summary>
+    protected static void MouseDrag(string toolName, params string[] targets)
+    {
+        GameObject held = GameObject.Find(toolName);
+        held.SendMessage("OnMouseDown");
+        foreach (string target in targets)
+        {
+            Input.mousePosition = GameObject.Find(target).transform.position;
+            held.SendMessage("OnMouseDrag");
+            Host.Frame();
+        }
+        held.SendMessage("OnMouseUp");
+        Host.Run(0.3f);
+    }
+
     /// <summary>Begins a drag on the tray and holds its tool on each target in turn for the given time, then lets go.</summary>
     protected void Hold(string tray, float seconds, params string[] targets)
     {
@@ -140,16 +157,16 @@ public abstract class SurgeryTest : GameTest
 
     protected static void Shows(GameObject screen, float seconds = 5)
     {
-        Assert.True(Host.RunUntil(() => screen.activeSelf, seconds), screen.name + " is not shown");
+        Assert.True(Host.RunUntil(() => screen.activeSelf, seconds), screen.name + " is not shown " + string.Join("\n", Host.errors));
     }
 
     /// <summary>The end of every surgery: 200 coins more, shown, the balloons out and the interstitial asked for.</summary>
     protected static void EndsWithThePopup(int coinsBefore)
     {
-        Assert.True(Host.RunUntil(() => AlternateAdCall.placements.Contains("Pause"), 15), "no final popup");
+        Assert.True(Host.RunUntil(() => AlternateAdCall.placements.Contains("Pause"), 15), "no final popup " + string.Join("\n", Host.errors));
         Assert.Equal(coinsBefore + 200, PlayerPrefs.GetInt("TotalCoins"));
         Assert.Equal(string.Format("{0:00}", coinsBefore + 200), Find<Text>("coinsQuantity").text);
         for (int i = 1; i <= 5; i++) Assert.True(Find<Image>("Balloon" + i).enabled);
-        Assert.Empty(Host.errors);
+        Assert.True(Host.errors.Count == 0, string.Join("\n", Host.errors));
     }
 }
