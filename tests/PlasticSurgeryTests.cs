@@ -10,19 +10,7 @@ public class PlasticSurgeryTests : SurgeryTest
         tool.FirstScreen = Made("Screen1");
         (tool.SecondScreen = Made("Screen2")).SetActive(false);
         if (Made("Screen3")) (tool.ThirdScreen = Made("Screen3")).SetActive(false);
-        tool.MovingBP = Made("movingBP");
-        tool.MovingHeartBeat = Made("movingHeartBeat");
         Host.Frame();
-    }
-
-    /// <summary>The opening of screen 1 (BP, then the heartbeat on the given collider), up to the tray it unlocks.</summary>
-    void PlayTheOpening(string heartCollider, string next)
-    {
-        DragOnto("BpToolTray", "BpCollider");
-        Unlocks("HeartBeatTray");
-        Assert.Equal("120", Find<Text>("BPText").text);
-        DragOnto("HeartBeatTray", heartCollider);
-        Unlocks(next);
     }
 
     void Inject(string tray, string target)
@@ -32,13 +20,10 @@ public class PlasticSurgeryTests : SurgeryTest
         for (int i = 0; i < 32; i++) tool.injectionFillingDrag(Rect("handleInjection"));
     }
 
-    const string Opening = @"
-        Screen1 > BpToolTray:i movingBP:rh BpCollider:c BPText:x HeartBeatTray:in movingHeartBeat:rh HeartBeat:t HandHint:ot";
-
     [Fact]
     public void CheekIsPlayedToTheEnd()
     {
-        Scene(Opening + @"
+        Scene(Opening("Screen1") + @"
             Screen1 > HeartBeatColliderPlastic:c CapTray:in MovingCap:or CapCollider:c
             movingInjectionPlastic > movingInjection:r Syringe
             Syringe > handleInjection injectionFill
@@ -111,7 +96,7 @@ public class PlasticSurgeryTests : SurgeryTest
     [Fact]
     public void LipsIsPlayedToTheEnd()
     {
-        Scene(Opening + @"
+        Scene(Opening("Screen1") + @"
             Screen1 > HeartBeatColliderPlastic:c CapTray:in MovingCap:or CapColliderLips:c
             Screen2 > TissueBoxTray:i MovingTissue:ort TissueColliderLips:c CottonSound:a InjectionTrayPlastic:in InjectionColliderLips:c
             Screen2 > InjectionSound:a HandHint:ot CameraTray:in movingCamera:or LipsCameraColl:c movingInjectionPlastic:h
@@ -173,7 +158,7 @@ public class PlasticSurgeryTests : SurgeryTest
     [Fact]
     public void ScarIsPlayedToTheEnd()
     {
-        Scene(Opening + @"
+        Scene(Opening("Screen1") + @"
             Screen1 > HeartBeatCollider:c OxygenTrayScar:in movingOxygenScar:or OxygenCollider:c Cylinder:t OxygenParticles
             OxygenParticles > Oxygen1:p Oxygen2:p
             Screen2 > Tools1:t RedInjury1:ic RedInjury2:ic GelTray:i GelMove:or LazerTrayScar:in movingLazerScar:or LaserSound:a

@@ -29,12 +29,19 @@ public abstract class SurgeryTest : GameTest
 
     protected TouchTool tool { get { return shell.tool; } }
 
+    /// <summary>Set where the scene wires the trays' drags to TouchToolsHeart rather than TouchTool.</summary>
+    protected TouchToolsHeart heart;
+
+    void BeginDrag(RectTransform held) { if (heart) heart.BeginDrag(held); else tool.BeginDrag(held); }
+    void Drag(RectTransform held) { if (heart) heart.Drag(held); else tool.Drag(held); }
+    void EndDrag(RectTransform held) { if (heart) heart.EndDrag(held); else tool.EndDrag(held); }
+
     /// <summary>
     /// Each line is "Parent > Child Child ..." (a parent not made before is a new root object). A child is
     /// its name with, after a colon, letters for what it holds: i Image, o Image off, c CollisionCheck with
-    /// a box, b a box, r a Rigidbody2D with a box (a moving tool,
+    /// a box, e CollisionDetectHeart with a box, b a box, r a Rigidbody2D with a box (a moving tool,
     /// which stays where its parent is), d its box off, n tagged NotMove, h
-    /// inactive, t TweenPosition off, s TweenScale off, a AudioSource, p ParticleSystem, u Button, x Text, m ToolMove, f an
+    /// inactive, t TweenPosition off, s TweenScale off, w TweenRotation off, a AudioSource, p ParticleSystem, u Button, x Text, m ToolMove, f an
     /// empty fill (Image with fillAmount 0). Other objects with a box stand apart on a wide circle, so that
     /// nothing touches before it is dragged there and nothing crosses another on its way home.
     /// </summary>
@@ -51,22 +58,24 @@ public abstract class SurgeryTest : GameTest
                 string flags = parts.Length > 1 ? parts[1] : "";
                 if (flags.IndexOfAny("iof".ToCharArray()) >= 0) go.AddComponent<Image>().enabled = !flags.Contains('o');
                 if (flags.Contains('f')) go.GetComponent<Image>().fillAmount = 0;
-                if (flags.IndexOfAny("cbrd".ToCharArray()) >= 0)
+                if (flags.IndexOfAny("cebrd".ToCharArray()) >= 0)
                 {
                     BoxCollider2D box = go.AddComponent<BoxCollider2D>();
                     box.size = new Vector2(50, 50);
                     box.enabled = !flags.Contains('d');
                 }
-                if (flags.IndexOfAny("cbd".ToCharArray()) >= 0)
+                if (flags.IndexOfAny("cebd".ToCharArray()) >= 0)
                 {
                     double angle = 0.02 * ++placed;
                     go.transform.position = new Vector3((float)(50000 * Math.Cos(angle)), (float)(50000 * Math.Sin(angle)));
                 }
                 if (flags.Contains('c')) go.AddComponent<CollisionCheck>();
+                if (flags.Contains('e')) go.AddComponent<CollisionDetectHeart>();
                 if (flags.Contains('r')) go.AddComponent<Rigidbody2D>();
                 if (flags.Contains('n')) go.tag = "NotMove";
                 if (flags.Contains('t')) go.AddComponent<TweenPosition>().enabled = false;
                 if (flags.Contains('s')) go.AddComponent<TweenScale>().enabled = false;
+                if (flags.Contains('w')) go.AddComponent<TweenRotation>().enabled = false;
                 if (flags.Contains('a')) go.AddComponent<AudioSource>();
                 if (flags.Contains('p')) go.AddComponent<ParticleSystem>();
                 if (flags.Contains('u')) go.AddComponent<Button>();
@@ -87,6 +96,24 @@ public abstract class SurgeryTest : GameTest
     protected static RectTransform Rect(string name) { return GameObject.Find(name).GetComponent<RectTransform>(); }
     protected static string Tag(string name) { return GameObject.Find(name).tag; }
 
+    /// <summary>Screen 1's BP and heartbeat trays, tools and targets (the heartbeat's target is the scene's).</summary>
+    protected static string Opening(string screen)
+    {
+        return screen + " > BpToolTray:i movingBP:rh BpCollider:c BPText:x HeartBeatTray:in movingHeartBeat:rh HeartBeat:t HandHint:ot";
+    }
+
+    /// <summary>The opening of screen 1 (BP, then the heartbeat on the given collider), up to the tray it unlocks.</summary>
+    protected void PlayTheOpening(string heartCollider, string next)
+    {
+        tool.MovingBP = Made("movingBP");
+        tool.MovingHeartBeat = Made("movingHeartBeat");
+        DragOnto("BpToolTray", "BpCollider");
+        Unlocks("HeartBeatTray");
+        Assert.Equal("120", Find<Text>("BPText").text);
+        DragOnto("HeartBeatTray", heartCollider);
+        Unlocks(next);
+    }
+
     /// <summary>
     /// Reaches for the tray (a last tool may still be flying home), begins a drag on it, drags onto the
     /// target, lets the physics run, and lets go.
@@ -95,28 +122,28 @@ public abstract class SurgeryTest : GameTest
     {
         Host.Run(0.3f);
         RectTransform held = Rect(tray);
-        tool.BeginDrag(held);
+        BeginDrag(held);
         Input.mousePosition = GameObject.Find(target).transform.position;
-        tool.Drag(held);
+        Drag(held);
         Host.Frame();
-        tool.EndDrag(held);
+        EndDrag(held);
     }
 
     /// <summary>Drags the tray's tool onto the target and off again, the given number of times, lets go and waits for it to fly home.</summary>
     protected void Rub(string tray, string target, int times)
     {
         RectTransform held = Rect(tray);
-        tool.BeginDrag(held);
+        BeginDrag(held);
         for (int i = 0; i < times; i++)
         {
             Input.mousePosition = GameObject.Find(target).transform.position;
-            tool.Drag(held);
+            Drag(held);
             Host.Frame();
             Input.mousePosition = new Vector3(0, -60000);
-            tool.Drag(held);
+            Drag(held);
             Host.Frame();
         }
-        tool.EndDrag(held);
+        EndDrag(held);
         Host.Run(0.3f);
     }
 
@@ -140,14 +167,14 @@ public abstract class SurgeryTest : GameTest
     {
         Host.Run(0.3f);
         RectTransform held = Rect(tray);
-        tool.BeginDrag(held);
+        BeginDrag(held);
         foreach (string target in targets)
         {
             Input.mousePosition = GameObject.Find(target).transform.position;
-            tool.Drag(held);
+            Drag(held);
             Host.Run(seconds);
         }
-        tool.EndDrag(held);
+        EndDrag(held);
     }
 
     protected static void Unlocks(string tray, float seconds = 10)
