@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using UnityEngine;
+using UnityEngine.UI;
 
 public class EasyTween : MonoBehaviour
 {
@@ -22,6 +23,8 @@ public class EasyTween : MonoBehaviour
 
     IEnumerator Fade(bool fadingIn)
     {
+        Image cover = GetComponent<Image>();
+        if (cover != null) cover.CrossFadeAlpha(fadingIn ? 1 : 0, fadeTime, true);
         yield return new WaitForSeconds(fadeTime);
         if (!fadingIn) gameObject.SetActive(false);
         else if (animationEnd != null) animationEnd();

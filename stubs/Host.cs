@@ -231,8 +231,8 @@ namespace UnityEngine
                     if (t.gameObject == go) r.done = true;
         }
 
-        // The 2D trigger step: every pair of enabled boxes on active objects, one of them with a Rigidbody2D
-        // (on its object or a parent), gets OnTriggerEnter2D when the overlap begins and OnTriggerStay2D after.
+        // The 2D trigger step: every pair of enabled boxes on active objects, one of whose objects has a
+        // Rigidbody2D, gets OnTriggerEnter2D when the overlap begins and OnTriggerStay2D after.
 
         static void PhysicsStep()
         {
@@ -267,12 +267,7 @@ namespace UnityEngine
                 Message(script, message, other, false);
         }
 
-        static bool HasBody(Component c)
-        {
-            for (Transform t = c.transform; t != null; t = t.parent)
-                if (t.GetComponent<Rigidbody2D>() != null) return true;
-            return false;
-        }
+        static bool HasBody(Component c) { return c.GetComponent<Rigidbody2D>() != null; }
 
         static bool Overlap(BoxCollider2D a, BoxCollider2D b)
         {

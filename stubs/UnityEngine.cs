@@ -47,8 +47,6 @@ namespace UnityEngine
             Host.objects.Add(this);
         }
 
-        public GameObject() : this("New Game Object") { }
-
         public Transform transform { get { return (Transform)components[0]; } }
         public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return active; } }
@@ -120,7 +118,6 @@ namespace UnityEngine
         public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-        public void SendMessage(string methodName, object value = null) { gameObject.SendMessage(methodName, value); }
 
         internal virtual Component CloneFor(GameObject owner)
         {
@@ -243,8 +240,6 @@ namespace UnityEngine
             Siblings.Remove(this);
             Siblings.Insert(Math.Max(0, Math.Min(index, Siblings.Count)), this);
         }
-
-        internal override Component CloneFor(GameObject owner) { throw new InvalidOperationException("a transform is made with its object"); }
     }
 
     /// <summary>Every object's transform; anchoredPosition is its local x, y.</summary>
@@ -277,7 +272,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime { get { return Host.deltaTime; } }
-        public static float time { get { return (float)Host.now; } }
     }
 
     public enum RuntimePlatform { LinuxPlayer, Android, IPhonePlayer }
@@ -302,7 +296,7 @@ namespace UnityEngine
     {
         internal static readonly Dictionary<string, int> ints = new Dictionary<string, int>();
 
-        public static int GetInt(string key, int defaultValue = 0) { int v; return ints.TryGetValue(key, out v) ? v : defaultValue; }
+        public static int GetInt(string key) { int v; return ints.TryGetValue(key, out v) ? v : 0; }
         public static void SetInt(string key, int value) { ints[key] = value; }
     }
 
@@ -375,14 +369,8 @@ namespace UnityEngine
         public Vector2(float x, float y) { this.x = x; this.y = y; }
 
         public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
-        public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
-        public static Vector2 operator *(Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
-        public static bool operator ==(Vector2 a, Vector2 b) { return a.x == b.x && a.y == b.y; }
-        public static bool operator !=(Vector2 a, Vector2 b) { return !(a == b); }
         public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
         public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
-        public override bool Equals(object other) { return other is Vector2 && this == (Vector2)other; }
-        public override int GetHashCode() { return x.GetHashCode() ^ y.GetHashCode() << 2; }
         public override string ToString() { return "(" + x + ", " + y + ")"; }
     }
 
@@ -395,10 +383,6 @@ namespace UnityEngine
         public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
         public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
-        public static bool operator ==(Vector3 a, Vector3 b) { return a.x == b.x && a.y == b.y && a.z == b.z; }
-        public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
-        public override bool Equals(object other) { return other is Vector3 && this == (Vector3)other; }
-        public override int GetHashCode() { return x.GetHashCode() ^ y.GetHashCode() << 2 ^ z.GetHashCode() >> 2; }
         public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
 
         internal static Vector3 Lerp(Vector3 a, Vector3 b, float t) { return a + (b - a) * t; }

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -72,6 +73,7 @@ public class PlasticSurgeryTests : SurgeryTest
         {
             Unlocks("NeedleStitchTrayPlastic");
             DragOnto("NeedleStitchTrayPlastic", "Stitch" + stitch);
+            Assert.Equal(stitch, StaticVariables.stichCount);
         }
         Unlocks("BandageTrayPlastic");
         DragOnto("BandageTrayPlastic", "BandageCheekColl");
@@ -136,7 +138,9 @@ public class PlasticSurgeryTests : SurgeryTest
 
         Hold("SprayTray", 2.2f, "SprayColl");
         Unlocks("ChipStickMove");
-        MouseDrag("ChipStickMove", "LipsCollider", "LipsCollider", "LipsColl1", "LipsColl2", "LipsColl3", "LipsColl4", "LipsColl5", "LipsColl6");
+        MouseDrag("ChipStickMove", "LipsCollider", "LipsCollider", "LipsColl1", "LipsColl2", "LipsColl3", "LipsColl4", "LipsColl5");
+        Assert.Equal(5, StaticVariables.ChipStickCount);
+        MouseDrag("ChipStickMove", "LipsColl6");
         Assert.Equal(1, tool.MaskObj.transform.GetChild(0).childCount);
         Assert.False(tool.MaskObj.activeSelf);
         Unlocks("TissueBoxTray2");
@@ -177,6 +181,7 @@ public class PlasticSurgeryTests : SurgeryTest
         {
             Unlocks("GelTray");
             DragOnto("GelTray", "LazerInjury" + spot);
+            Assert.Equal(Array.IndexOf(spots, spot) + 1, StaticVariables.PimpleCount);
         }
         Unlocks("LazerTrayScar");
         Assert.Equal(0, StaticVariables.PimpleCount);
