@@ -55,7 +55,7 @@ public class GeneralSurgeryTests : SurgeryTest
     void PlayUpToTheThirdScreen()
     {
         DragOnto("InjectionTray", "InjectionColl");
-        Assert.True(StaticVariables.injHandleBool, string.Join("\n", Host.errors));
+        Assert.True(StaticVariables.injHandleBool);
         Host.Run(1);
         for (int i = 0; i < 32; i++) tool.injectionFillingDrag(Rect("handleInjection"));
         Unlocks("HeartBeatTray");

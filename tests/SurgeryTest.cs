@@ -38,12 +38,12 @@ public abstract class SurgeryTest : GameTest
 
     /// <summary>
     /// Each line is "Parent > Child Child ..." (a parent not made before is a new root object). A child is
-    /// its name with, after a colon, letters for what it holds: i Image, o Image off, c CollisionCheck with
-    /// a box, e CollisionDetectHeart with a box, b a box, r a Rigidbody2D with a box (a moving tool,
-    /// which stays where its parent is), d its box off, n tagged NotMove, h
-    /// inactive, t TweenPosition off, s TweenScale off, w TweenRotation off, a AudioSource, p ParticleSystem, u Button, x Text, m ToolMove, f an
-    /// empty fill (Image with fillAmount 0). Other objects with a box stand apart on a wide circle, so that
-    /// nothing touches before it is dragged there and nothing crosses another on its way home.
+    /// its name with, after a colon, letters for what it holds: i Image, o Image off, f Image with an empty
+    /// fill, c CollisionCheck with a box, e CollisionDetectHeart with a box, b a box, d its box off, r a
+    /// Rigidbody2D with a box (a moving tool, which stays where its parent is), n tagged NotMove, h inactive,
+    /// t TweenPosition off, s TweenScale off, w TweenRotation off, a AudioSource, p ParticleSystem, u Button,
+    /// x Text, m ToolMove. Other objects with a box stand apart on a wide circle, so that nothing touches
+    /// before it is dragged there and nothing crosses another on its way home.
     /// </summary>
     protected void Scene(string description)
     {
@@ -177,23 +177,25 @@ public abstract class SurgeryTest : GameTest
         EndDrag(held);
     }
 
+    static string Errors { get { return string.Join("\n", Host.errors); } }
+
     protected static void Unlocks(string tray, float seconds = 10)
     {
-        Assert.True(Host.RunUntil(() => GameObject.Find(tray) && GameObject.Find(tray).tag == "Untagged", seconds), tray + " stays locked " + string.Join("\n", Host.errors));
+        Assert.True(Host.RunUntil(() => GameObject.Find(tray) && GameObject.Find(tray).tag == "Untagged", seconds), tray + " stays locked " + Errors);
     }
 
     protected static void Shows(GameObject screen, float seconds = 5)
     {
-        Assert.True(Host.RunUntil(() => screen.activeSelf, seconds), screen.name + " is not shown " + string.Join("\n", Host.errors));
+        Assert.True(Host.RunUntil(() => screen.activeSelf, seconds), screen.name + " is not shown " + Errors);
     }
 
     /// <summary>The end of every surgery: 200 coins more, shown, the balloons out and the interstitial asked for.</summary>
     protected static void EndsWithThePopup(int coinsBefore)
     {
-        Assert.True(Host.RunUntil(() => AlternateAdCall.placements.Contains("Pause"), 15), "no final popup " + string.Join("\n", Host.errors));
+        Assert.True(Host.RunUntil(() => AlternateAdCall.placements.Contains("Pause"), 15), "no final popup " + Errors);
         Assert.Equal(coinsBefore + 200, PlayerPrefs.GetInt("TotalCoins"));
         Assert.Equal(string.Format("{0:00}", coinsBefore + 200), Find<Text>("coinsQuantity").text);
         for (int i = 1; i <= 5; i++) Assert.True(Find<Image>("Balloon" + i).enabled);
-        Assert.True(Host.errors.Count == 0, string.Join("\n", Host.errors));
+        Assert.True(Host.errors.Count == 0, Errors);
     }
 }
