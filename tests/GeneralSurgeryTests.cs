@@ -24,16 +24,11 @@ public class GeneralSurgeryTests : SurgeryTest
             GelCream > GelCreamSpread:s
             Watch > WatchHand:o
             " + thirdScreen);
-        tool.FirstScreen = Made("Screen1");
-        tool.SecondScreen = Made("Screen2");
-        tool.ThirdScreen = Made("Screen3");
-        tool.SecondScreen.SetActive(false);
-        tool.ThirdScreen.SetActive(false);
         tool.movingInjectionGp1 = Made("movingInjection");
         tool.MovingHeartBeat = Made("movingHeartBeat");
         Made("handleInjection").transform.localPosition = new Vector3(0, 91);
         Made("Bandage").transform.localScale = new Vector3(1, 0);
-        Host.Frame();
+        Screens();
     }
 
     /// <summary>The third screen of Stomach or Kidney: laser, dropper and sucker, named after the organ.</summary>
@@ -201,13 +196,10 @@ public class GeneralSurgeryTests : SurgeryTest
             Screen3 > ShowerInjury5:ic Lazer1Tray:in movingLazerEar3:or LazerInjury1a:ic LazerInjury1b:ic LazerInjury1c:ic Lazer2Tray:in
             Screen3 > movingLazer2:or LazerInjury2a:ic LazerInjury2b:ic LazerInjury2c:ic LaserSound:a
             ShowerTray > Spray:p");
-        tool.FirstScreen = Made("Screen1");
-        (tool.SecondScreen = Made("Screen2")).SetActive(false);
-        (tool.ThirdScreen = Made("Screen3")).SetActive(false);
         tool.movingInjectionGp1 = Made("movingInjectionPlastic");
         Made("handleInjection").transform.localPosition = new Vector3(0, 91);
         StaticVariables.CharacterSelect = 2;
-        Host.Frame();
+        Screens();
 
         DragOnto("OxygenMaskTrayEar", "OxygenColl");
         Unlocks("InjectionTrayPlastic");

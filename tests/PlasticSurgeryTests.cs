@@ -5,15 +5,6 @@ using Xunit;
 
 public class PlasticSurgeryTests : SurgeryTest
 {
-    /// <summary>The screens, named Screen1 to Screen3, set on TouchTool; the later ones start hidden.</summary>
-    void Screens()
-    {
-        tool.FirstScreen = Made("Screen1");
-        (tool.SecondScreen = Made("Screen2")).SetActive(false);
-        if (Made("Screen3")) (tool.ThirdScreen = Made("Screen3")).SetActive(false);
-        Host.Frame();
-    }
-
     void Inject(string tray, string target)
     {
         DragOnto(tray, target);

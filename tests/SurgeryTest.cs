@@ -86,6 +86,15 @@ public abstract class SurgeryTest : GameTest
         }
     }
 
+    /// <summary>The screens, named Screen1 to Screen3, set on TouchTool, the later ones hidden; then the first frame runs.</summary>
+    protected void Screens()
+    {
+        tool.FirstScreen = Made("Screen1");
+        (tool.SecondScreen = Made("Screen2")).SetActive(false);
+        if (Made("Screen3")) (tool.ThirdScreen = Made("Screen3")).SetActive(false);
+        Host.Frame();
+    }
+
     /// <summary>The object of that name made by Scene, active or not (the last one where names repeat).</summary>
     protected GameObject Made(string name)
     {
