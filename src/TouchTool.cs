@@ -1105,7 +1105,7 @@ public class TouchTool : MonoBehaviour {
 	IEnumerator DropperKnee(){
 		yield return new WaitForSeconds (0.5f); 
 		GameObject.Find ("trayDropperKnee").GetComponent<Image> ().enabled=true;
-		GameObject.Find ("trayDropperKnee").GetComponent<Image> ().enabled = false;
+		GameObject.Find ("movingDropperKnee").GetComponent<Image> ().enabled = false;
 		yield return new WaitForSeconds (0.5f);
 		SecondSreenFromThird ();
 	}
@@ -1268,7 +1268,7 @@ public class TouchTool : MonoBehaviour {
 				if (StaticVariables.redDirt1Alpha <= 0.2f && StaticVariables.redDirt2Alpha <= 0.2f && StaticVariables.redDirt3Alpha <= 0.2f) {
 					GameObject.Find ("Hint3").GetComponent<Image> ().enabled = false;
 					GameObject.Find ("trayDropperKidney").GetComponent<Image> ().enabled = true;
-					GameObject.Find ("trayDropperKidney").GetComponent<Image> ().enabled = false;
+					GameObject.Find ("movingDropperKidney").GetComponent<Image> ().enabled = false;
 					StaticVariables.redDirt1Alpha = 1f;
 					GameObject.Find ("SuckerTrayKidney").tag = "Untagged";
 				} else {
@@ -1397,7 +1397,7 @@ public class TouchTool : MonoBehaviour {
 	/// </summary>
 	public void FadeAnimFinish(){
 		StaticVariables.resetAllVariables ();
-		Application.LoadLevel ("StageSelection");
+		Application.LoadLevel ("GeneralCategory");
 	}
 
 	public void FadeAnimFinishSpaFinal(){

@@ -99,11 +99,19 @@ public class GeneralSurgeryTests : SurgeryTest
         DragOnto("BandageTray", "BandageColl");
     }
 
-    /// <summary>S1 to S3 or K1 to K3: ten laser passes on each spot, five drops on each, the sucker, back to screen 2.</summary>
+    /// <summary>After the last drop the tray shows its dropper again and the moving one is hidden.</summary>
+    static void DropperIsBackOnItsTray(string organ)
+    {
+        Host.Run(0.6f);
+        Assert.True(Find<Image>("trayDropper" + organ).enabled);
+        Assert.False(Find<Image>("movingDropper" + organ).enabled);
+    }
+
+    /// <summary>S1 to S3 or K1 to K3: ten laser passes on each spot, five drops on each (spot 1 last), the sucker, back to screen 2.</summary>
     void PlayLaserDropperSucker(string organ, string sucker)
     {
         foreach (string spot in new[] { "LazerInjury1a", "LazerInjury1b", "LazerInjury1c" }) Rub("LazerTray" + organ, spot, 10);
-        for (int spot = 1; spot <= 3; spot++)
+        foreach (int spot in new[] { 2, 3, 1 })
         {
             Unlocks("trayDropper" + organ);
             DragOnto("trayDropper" + organ, "DropperInjury" + spot);
@@ -113,6 +121,7 @@ public class GeneralSurgeryTests : SurgeryTest
                 Host.Run(0.4f);
             }
         }
+        DropperIsBackOnItsTray(organ);
         Unlocks("SuckerTray" + sucker);
         DragOnto("SuckerTray" + sucker, "SuckerInjury" + sucker);
     }
@@ -128,6 +137,7 @@ public class GeneralSurgeryTests : SurgeryTest
         EndsWithThePopup(30);
 
         LeaveThroughThePopup();
+        Assert.Equal("GeneralCategory", loads[loads.Count - 1]);
         GeneralScene(LaserDropperSuckerScreen("Stomach", ""));
         PlayUpToTheThirdScreen();
         PlayLaserDropperSucker("Stomach", "");
@@ -166,6 +176,7 @@ public class GeneralSurgeryTests : SurgeryTest
             tool.dropperPointerDownKnee(Rect("movingDropperKnee"));
             Host.Run(0.4f);
         }
+        DropperIsBackOnItsTray("Knee");
         PlayGelStitchesAndBandage();
         EndsWithThePopup(0);
     }
