@@ -50,6 +50,7 @@ public class CharSelectionScript : MonoBehaviour
 	{	
 		if(isTouch)
 		{	
+			isTouch = false;
 			
 			MSState.audioClipSound(1, 0.0f);
 

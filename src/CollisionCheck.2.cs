@@ -1243,6 +1243,7 @@ public partial class CollisionCheck : MonoBehaviour {
 			} else if (gameObject.name == "LazerInjury1d") {
 				GameObject.Find ("GelTray").tag = "NotMove";
 				MSState.audioClipSound (13, 0);
+				gameObject.GetComponent<BoxCollider2D> ().enabled = false;
                 GameObject.Find("GelPaste4").GetComponent<TweenScale>().enabled = true;
                 GameObject.Find("CircleHint4").GetComponent<UnityEngine.UI.Image>().enabled = false;
                  StaticVariables.PimpleCount++;

@@ -81,7 +81,7 @@ public class CollisionDetectHeart : MonoBehaviour
 			}
 		}
 		else if (collisionObject.name == "movingScissor1") {     
-			if (gameObject.name == "scissor1Collider" && !StaticVariables.scissor2Bool) {
+			if (gameObject.name == "scissor1Collider" && !StaticVariables.scissor1Bool) {
 				MSState.audioClipSound (6, 0);
 				StaticVariables.scissor1Bool = true;
 				GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = false;

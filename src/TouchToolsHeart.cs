@@ -146,6 +146,7 @@ public class TouchToolsHeart : MonoBehaviour {
 						// At 1.3 the cut is complete: the knife slides back, the circle hint
 						// reappears at a new spot and particles play at scissor1Collider.
 						image.gameObject.tag = "NotMove";
+						StaticVariables.knifeBool = false;
 						StartCoroutine ("DisableImage", image.gameObject);
 
 						iTween.MoveTo (image.gameObject, iTween.Hash ("position", new Vector3 (6, -419, 0), "time", 1, "islocal", true, "delay", 0.1));
@@ -387,7 +388,7 @@ public class TouchToolsHeart : MonoBehaviour {
 			GameObject.Find ("trayPumpBottle").tag = "Untagged";
 		}
 		iTween.MoveTo (GameObject.Find ("movingPumpGp3").gameObject, iTween.Hash ("position", new Vector3 (47f, -447f, 0), "time", 0.25, "islocal", true));
-		iTween.MoveTo (GameObject.Find ("movingPumpGp3").gameObject, iTween.Hash ("position", new Vector2 (1f, -406f), "time", 0.25, "islocal", true));
+		iTween.MoveTo (GameObject.Find ("movingBottleGp3").gameObject, iTween.Hash ("position", new Vector3 (1f, -406f, 0), "time", 0.25, "islocal", true));
 		// Reparents the bottle under movingObj before both pump images are hidden.
 		GameObject.Find ("movingBottleGp3").transform.parent = GameObject.Find ("movingObj").transform;
 		yield return new WaitForSeconds (0.2f);

@@ -62,8 +62,7 @@ public class iTween : MonoBehaviour
         begun = true;
         start = target = Current;
         string whole = kind == Kind.Move ? "position" : "scale";
-        if (args[whole] is Vector2) target = (Vector2)args[whole];
-        else if (args[whole] != null) target = (Vector3)args[whole];
+        if (args[whole] != null) target = (Vector3)args[whole];
         if (args["x"] != null) target.x = Number(args, "x");
         if (args["z"] != null) target.z = Number(args, "z");
     }

@@ -172,6 +172,11 @@ public class PlasticSurgeryTests : SurgeryTest
         {
             Unlocks("GelTray");
             DragOnto("GelTray", "LazerInjury" + spot);
+            if (spot == "1d")
+            {
+                Unlocks("GelTray");
+                DragOnto("GelTray", "LazerInjury1d");
+            }
             Assert.Equal(Array.IndexOf(spots, spot) + 1, StaticVariables.PimpleCount);
         }
         Unlocks("LazerTrayScar");
