@@ -18,7 +18,7 @@ public partial class CollisionCheck : MonoBehaviour {
 			obj.transform.parent=GameObject.Find("Bites").transform;
 			obj.transform.position=GameObject.Find("ChipImage").transform.position;
 			obj.AddComponent<SpriteMaskingPart>();
-			SpriteRenderer spriteRenderer = obj.AddComponent<SpriteRenderer>() as SpriteRenderer;
+			SpriteRenderer spriteRenderer = obj.AddComponent<SpriteRenderer>();
 			spriteRenderer.sprite=circle;
 			spriteRenderer.sortingOrder=1;
 					// The mask is refreshed after the sprite is attached, so the new circle is
@@ -58,7 +58,7 @@ public partial class CollisionCheck : MonoBehaviour {
 			obj.transform.parent=GameObject.Find("Bites").transform;
 			obj.transform.position=GameObject.Find("ChipImage").transform.position;
 			obj.AddComponent<SpriteMaskingPart>();
-			SpriteRenderer spriteRenderer = obj.AddComponent<SpriteRenderer>() as SpriteRenderer;
+			SpriteRenderer spriteRenderer = obj.AddComponent<SpriteRenderer>();
 			spriteRenderer.sprite=circle;
 			spriteRenderer.sortingOrder=1;
 				

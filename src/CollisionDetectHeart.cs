@@ -63,7 +63,7 @@ public class CollisionDetectHeart : MonoBehaviour
 					GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = false;
 					GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = false;
 					// Z is -80 so the particles sit in front of the UI image they burst over.
-					GameObject.Find ("StartParticles").GetComponent<RectTransform> ().anchoredPosition = (Vector3)new Vector3 (GameObject.Find ("oitment").transform.localPosition.x, GameObject.Find ("oitment").transform.localPosition.y, -80);
+					GameObject.Find ("StartParticles").GetComponent<RectTransform> ().anchoredPosition = new Vector3 (GameObject.Find ("oitment").transform.localPosition.x, GameObject.Find ("oitment").transform.localPosition.y, -80);
 					GameObject.Find ("StartParticles").GetComponent<ParticleSystem> ().Play ();
 				}
 			}
@@ -88,7 +88,7 @@ public class CollisionDetectHeart : MonoBehaviour
 				GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = false;
 				// The hint moves to the second cut point before being shown again. It is disabled
 				// first, then re-enabled, so the rotation tween restarts at the new spot.
-				GameObject.Find ("CircleHint").transform.localPosition = (Vector3)new Vector2 (57, 94); 
+				GameObject.Find ("CircleHint").transform.localPosition = new Vector2 (57, 94); 
 				GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = true;
 				GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = true;
 				GameObject.Find ("trayScissor1Gp2").tag = "NotMove";
@@ -257,10 +257,10 @@ public class CollisionDetectHeart : MonoBehaviour
 			MSState.audioClipSound (8, 0);
 			GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = false;
 			GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = false;
-			GameObject.Find ("CircleHint").transform.localPosition = (Vector3)new Vector2 (-10, -98); 
+			GameObject.Find ("CircleHint").transform.localPosition = new Vector2 (-10, -98); 
 			GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = true;
 			GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = true;
-			GameObject.Find ("StartParticles").GetComponent<RectTransform> ().anchoredPosition = (Vector3)new Vector3 (19, 281, -80);
+			GameObject.Find ("StartParticles").GetComponent<RectTransform> ().anchoredPosition = new Vector3 (19, 281, -80);
 			GameObject.Find ("StartParticles").GetComponent<ParticleSystem> ().Play ();
 			collisionObject.tag = "NotMove";
 			// Destroyed rather than disabled, so nothing can turn this stitch back on.
@@ -296,7 +296,7 @@ public class CollisionDetectHeart : MonoBehaviour
 			GameObject.Find ("trayPumpGp3").tag = "NotMove";
 			GameObject.Find ("trayPumpBottle").GetComponent<Image> ().enabled = true;
 			collisionObject.GetComponent<Image> ().sprite = Resources.Load<Sprite> ("Heart-Surgery/machine-1");
-			collisionObject.transform.localPosition = (Vector3)new Vector2 (-120, -102); 
+			collisionObject.transform.localPosition = new Vector2 (-120, -102); 
 			GameObject.Find ("bottleCollider").GetComponent<BoxCollider2D> ().enabled = true;
 		}
 		else if (collisionObject.name == "movingPumpGp3" && gameObject.name == "heartCollider2") {
@@ -311,7 +311,7 @@ public class CollisionDetectHeart : MonoBehaviour
 			GameObject.Find ("trayPumpGp3").tag = "NotMove";
 			GameObject.Find ("trayPumpBottle").GetComponent<Image> ().enabled = true;
 			collisionObject.GetComponent<Image> ().sprite = Resources.Load<Sprite> ("Heart-Surgery/machine-1");
-			collisionObject.transform.localPosition = (Vector3)new Vector2 (25, -120);
+			collisionObject.transform.localPosition = new Vector2 (25, -120);
 			GameObject.Find ("bottleCollider").GetComponent<BoxCollider2D> ().enabled = true;
 		}
 		else if (collisionObject.name == "movingBottleGp3" && gameObject.name == "bottleCollider") {
@@ -324,16 +324,16 @@ public class CollisionDetectHeart : MonoBehaviour
 			// Parenting the bottle to the pump makes it follow the pump from now on. The position
 			// (-190, -70) is relative to the pump.
 			collisionObject.transform.parent = GameObject.Find ("movingPumpGp3").transform;
-			collisionObject.transform.localPosition = (Vector3)new Vector2 (-190, -70);
+			collisionObject.transform.localPosition = new Vector2 (-190, -70);
 		}
 		else if (collisionObject.name == "trayNeedle" && gameObject.name == "stichCollider2") {
 			MSState.audioClipSound (8, 0);
 			GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = false;
 			GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = false;
-			GameObject.Find ("CircleHint").transform.localPosition = (Vector3)new Vector2 (-10, -14); 
+			GameObject.Find ("CircleHint").transform.localPosition = new Vector2 (-10, -14); 
 			GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = true;
 			GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = true;
-			GameObject.Find ("StartParticles").GetComponent<RectTransform> ().anchoredPosition = (Vector3)new Vector3 (19, 281, -80);
+			GameObject.Find ("StartParticles").GetComponent<RectTransform> ().anchoredPosition = new Vector3 (19, 281, -80);
 			GameObject.Find ("StartParticles").GetComponent<ParticleSystem> ().Play ();
 			collisionObject.tag = "NotMove";
 			Destroy (gameObject.GetComponent<BoxCollider2D> ());
@@ -353,10 +353,10 @@ public class CollisionDetectHeart : MonoBehaviour
 			MSState.audioClipSound (8, 0);
 			GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = false;
 			GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = false;
-			GameObject.Find ("CircleHint").transform.localPosition = (Vector3)new Vector2 (-5, 123); 
+			GameObject.Find ("CircleHint").transform.localPosition = new Vector2 (-5, 123); 
 			GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = true;
 			GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = true;
-			GameObject.Find ("StartParticles").GetComponent<RectTransform> ().anchoredPosition = (Vector3)new Vector3 (19, 281, -80);
+			GameObject.Find ("StartParticles").GetComponent<RectTransform> ().anchoredPosition = new Vector3 (19, 281, -80);
 			GameObject.Find ("StartParticles").GetComponent<ParticleSystem> ().Play ();
 			collisionObject.tag = "NotMove";
 			Destroy (gameObject.GetComponent<BoxCollider2D> ());
@@ -376,10 +376,10 @@ public class CollisionDetectHeart : MonoBehaviour
 			MSState.audioClipSound (8, 0);
 			GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = false;
 			GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = false;
-			GameObject.Find ("CircleHint").transform.localPosition = (Vector3)new Vector2 (-5, 285); 
+			GameObject.Find ("CircleHint").transform.localPosition = new Vector2 (-5, 285); 
 			GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = true;
 			GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = true;
-			GameObject.Find ("StartParticles").GetComponent<RectTransform> ().anchoredPosition = (Vector3)new Vector3 (19, 281, -80);
+			GameObject.Find ("StartParticles").GetComponent<RectTransform> ().anchoredPosition = new Vector3 (19, 281, -80);
 			GameObject.Find ("StartParticles").GetComponent<ParticleSystem> ().Play ();
 			collisionObject.tag = "NotMove";
 			Destroy (gameObject.GetComponent<BoxCollider2D> ());
@@ -400,7 +400,7 @@ public class CollisionDetectHeart : MonoBehaviour
 			MSState.audioClipSound (8, 0);
 			GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = false;
 			GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = false;
-			GameObject.Find ("StartParticles").GetComponent<RectTransform> ().anchoredPosition = (Vector3)new Vector3 (19, 281, -80);
+			GameObject.Find ("StartParticles").GetComponent<RectTransform> ().anchoredPosition = new Vector3 (19, 281, -80);
 			GameObject.Find ("StartParticles").GetComponent<ParticleSystem> ().Play (); 
 			collisionObject.tag = "NotMove";
 			Destroy (gameObject.GetComponent<BoxCollider2D> ());
@@ -433,7 +433,7 @@ public class CollisionDetectHeart : MonoBehaviour
 			GameObject.Find ("trayKnifeGp2").tag = "Untagged"; 
 			GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = false;
 			GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = false;
-			GameObject.Find ("CircleHint").transform.localPosition = (Vector3)new Vector2 (17, 398); 
+			GameObject.Find ("CircleHint").transform.localPosition = new Vector2 (17, 398); 
 			GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = true;
 			GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = true;
 		}
@@ -628,8 +628,8 @@ public class CollisionDetectHeart : MonoBehaviour
 		GameObject.Find ("HandHint").GetComponent<TweenPosition> ().enabled = false;
 		// The hand hint is disabled, retargeted and re-enabled so the tween restarts on the new
 		// path from (272, -256) to (91, 58).
-		GameObject.Find ("HandHint").GetComponent<TweenPosition> ().from = (Vector3)new Vector2 (272, -256); 
-		GameObject.Find ("HandHint").GetComponent<TweenPosition> ().to = (Vector3)new Vector2 (91, 58); 
+		GameObject.Find ("HandHint").GetComponent<TweenPosition> ().from = new Vector2 (272, -256); 
+		GameObject.Find ("HandHint").GetComponent<TweenPosition> ().to = new Vector2 (91, 58); 
 		GameObject.Find ("HandHint").GetComponent<Image> ().enabled = true;
 		GameObject.Find ("HandHint").GetComponent<TweenPosition> ().enabled = true;
 	}
@@ -674,8 +674,8 @@ public class CollisionDetectHeart : MonoBehaviour
 			GameObject.Find ("ribBackCollider").GetComponent<BoxCollider2D> ().enabled = true;
 			GameObject.Find ("HandHint").GetComponent<Image> ().enabled = false;
 			GameObject.Find ("HandHint").GetComponent<TweenPosition> ().enabled = false;
-			GameObject.Find ("HandHint").GetComponent<TweenPosition> ().from = (Vector3)new Vector2 (272, -256); 
-			GameObject.Find ("HandHint").GetComponent<TweenPosition> ().to = (Vector3)new Vector2 (91, 58); 
+			GameObject.Find ("HandHint").GetComponent<TweenPosition> ().from = new Vector2 (272, -256); 
+			GameObject.Find ("HandHint").GetComponent<TweenPosition> ().to = new Vector2 (91, 58); 
 			GameObject.Find ("HandHint").GetComponent<Image> ().enabled = true;
 			GameObject.Find ("HandHint").GetComponent<TweenPosition> ().enabled = true;
 		}
