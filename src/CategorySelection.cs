@@ -5,7 +5,7 @@ using UnityEngine.UI;
 public class CategorySelection : MonoBehaviour , IinAppPurchaseEvents
 {
 	public GameObject FadeObj;
-	SoundEffectPlay MSState;
+	SoundEffectPlay soundEffects;
 	
 	private bool settingClick = true;
 	
@@ -14,7 +14,7 @@ public class CategorySelection : MonoBehaviour , IinAppPurchaseEvents
 	{
 		FadeObj.GetComponent<EasyTween> ().OpenCloseObjectAnimation ();
 		
-		MSState			= GameObject.Find("SoundEffects").GetComponent<SoundEffectPlay>();
+		soundEffects			= GameObject.Find("SoundEffects").GetComponent<SoundEffectPlay>();
 		
 		GameObject.Find("coinsQuantity").GetComponent<Text>().text = string.Format("{0:00}", PlayerPrefs.GetInt("TotalCoins"));
 		
@@ -50,7 +50,7 @@ public class CategorySelection : MonoBehaviour , IinAppPurchaseEvents
 	
 	public void SelectedCategory(int select)
 	{	
-		MSState.audioClipSound(0, 0.0f);
+		soundEffects.audioClipSound(0, 0.0f);
 
 		StaticVariables.SelectedCategory = select;
 		
@@ -66,7 +66,7 @@ public class CategorySelection : MonoBehaviour , IinAppPurchaseEvents
 
 	public void musicButton(RectTransform image)
 	{
-		MSState.audioClipSound(0, 0.0f);
+		soundEffects.audioClipSound(0, 0.0f);
 
 		print ("Music");
 		
@@ -90,7 +90,7 @@ public class CategorySelection : MonoBehaviour , IinAppPurchaseEvents
 	
 	public void settingBtnClick()
 	{
-		MSState.audioClipSound(0, 0.0f);
+		soundEffects.audioClipSound(0, 0.0f);
 
 		GameObject.Find("SettingButton").GetComponent<Button>().interactable = false;
 		
@@ -143,7 +143,7 @@ public class CategorySelection : MonoBehaviour , IinAppPurchaseEvents
 	public void backButton()
 	{
 		print ("BackBtn");
-		MSState.audioClipSound(0, 0.0f);
+		soundEffects.audioClipSound(0, 0.0f);
 
 		Destroy(GameObject.Find("BackgroundMusic"));
 		Destroy(GameObject.Find("AppTrackerAndroid"));
@@ -155,7 +155,7 @@ public class CategorySelection : MonoBehaviour , IinAppPurchaseEvents
 	{
 		if(PlayerPrefs.GetInt("TotalCoins") >= 600)
 		{
-			MSState.audioClipSound(0, 0.0f);
+			soundEffects.audioClipSound(0, 0.0f);
 
 			PlayerPrefs.SetInt("UnlockPlasticSurgeryScreen", 1);
 			GameObject.Find("UnlockCoinsButton").SetActive(false);

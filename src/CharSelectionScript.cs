@@ -6,13 +6,13 @@ public class CharSelectionScript : MonoBehaviour
 {
 	public GameObject[] character;
 	private bool isTouch;
-	SoundEffectPlay MSState;
+	SoundEffectPlay soundEffects;
 	
 	private bool settingClick = true;
 	
 	void Start () 
 	{
-		MSState			= GameObject.Find("SoundEffects").GetComponent<SoundEffectPlay>();
+		soundEffects			= GameObject.Find("SoundEffects").GetComponent<SoundEffectPlay>();
 		
 		if(PlayerPrefs.GetInt("Music") == 0)
 		{
@@ -52,7 +52,7 @@ public class CharSelectionScript : MonoBehaviour
 		{	
 			isTouch = false;
 			
-			MSState.audioClipSound(1, 0.0f);
+			soundEffects.audioClipSound(1, 0.0f);
 
 			StaticVariables.CharacterSelect = finalTag;
 
@@ -148,7 +148,7 @@ public class CharSelectionScript : MonoBehaviour
 	
 	public void musicButton(RectTransform image)
 	{
-		MSState.audioClipSound(0, 0.0f);
+		soundEffects.audioClipSound(0, 0.0f);
 
 		print ("Music");
 		
@@ -172,7 +172,7 @@ public class CharSelectionScript : MonoBehaviour
 	
 	public void settingBtnClick()
 	{
-		MSState.audioClipSound(0, 0.0f);
+		soundEffects.audioClipSound(0, 0.0f);
 
 		GameObject.Find("SettingButton").GetComponent<Button>().interactable = false;
 		
@@ -224,7 +224,7 @@ public class CharSelectionScript : MonoBehaviour
 	
 	public void HomeButton()
 	{
-		MSState.audioClipSound(0, 0.0f);
+		soundEffects.audioClipSound(0, 0.0f);
 
 		Application.LoadLevel ("SelectionCategory");
 	}

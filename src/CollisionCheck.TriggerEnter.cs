@@ -75,7 +75,7 @@ public partial class CollisionCheck : MonoBehaviour {
 			}
 		}else if (gameObject.name == "OxygenColl" && collisionObject.name == "movingOxygenMask") { 	//	Checking  Oxygencylinder Collider with Oxygen Mask
                 // Sound index 2 is used for every oxygen branch.
-                MSState.audioClipSound(2, 0);
+                soundEffects.audioClipSound(2, 0);
 				GameObject.Find ("OxygenMaskTray").tag = "NotMove";
 				gameObject.GetComponent<BoxCollider2D> ().enabled = false;
 				collisionObject.GetComponent<RectTransform> ().anchoredPosition=new Vector2(5,150);
@@ -92,7 +92,7 @@ public partial class CollisionCheck : MonoBehaviour {
                 // object is moved around by almost every branch.
                 GameObject.Find("StarParticles").GetComponent<RectTransform>().anchoredPosition = new Vector2(-10, 190);
 		}else if (gameObject.name == "OxygenCollider" && collisionObject.name == "movingOxygen") { 	//	Checking  Oxygencylinder Collider2d with oxygen trachea
-				MSState.audioClipSound (2, 0);
+				soundEffects.audioClipSound (2, 0);
 				GameObject.Find ("OxygenTray").tag = "NotMove";
 				gameObject.GetComponent<BoxCollider2D> ().enabled = false;
 				collisionObject.GetComponent<RectTransform> ().anchoredPosition=new Vector2(5,150);
@@ -102,7 +102,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				StartCoroutine ("movingBack", collisionObject.gameObject);
 				GameObject.Find ("HandHint").GetComponent<UnityEngine.UI.Image> ().enabled = false;			
 		}else if (gameObject.name == "OxygenCollider" && collisionObject.name == "movingOxygenScar") {	//Checking  OxygenUnite Collider2d with oxygen trachea
-				MSState.audioClipSound (2, 0);
+				soundEffects.audioClipSound (2, 0);
 				GameObject.Find ("OxygenTrayScar").tag = "NotMove";
 				gameObject.GetComponent<BoxCollider2D> ().enabled = false;
 				collisionObject.GetComponent<RectTransform> ().anchoredPosition=new Vector2(5,150);
@@ -112,7 +112,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				StartCoroutine ("movingBack", collisionObject.gameObject);
 				GameObject.Find ("HandHint").GetComponent<UnityEngine.UI.Image> ().enabled = false;			
 		}else if (gameObject.name == "OxygenCollCheek" && collisionObject.name == "movingOxygenMask"){//Checking Cheek Collider with Oxygen Mask
-				MSState.audioClipSound (2, 0);
+				soundEffects.audioClipSound (2, 0);
 				GameObject.Find ("OxygenMaskTray").tag = "NotMove";
 				gameObject.GetComponent<BoxCollider2D> ().enabled = false;
                 // The mask's snap point depends on the selected character.
@@ -130,7 +130,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				GameObject.Find("HandHint").GetComponent<TweenPosition>().to=new Vector3(-31,126,0);
 				GameObject.Find("StarParticles").GetComponent<RectTransform>().anchoredPosition=new Vector2(-10,100);
 		}else if (gameObject.name == "OxygenColl" && collisionObject.name == "movingOxygenMaskEar"){//Checking Oxygen Collider with ear Oxygen Mask
-				MSState.audioClipSound (2, 0);
+				soundEffects.audioClipSound (2, 0);
 				GameObject.Find ("OxygenMaskTrayEar").tag = "NotMove";
 				gameObject.GetComponent<BoxCollider2D> ().enabled = false;
 				collisionObject.GetComponent<RectTransform> ().anchoredPosition=new Vector2(5,150);
@@ -229,7 +229,7 @@ public partial class CollisionCheck : MonoBehaviour {
 			GameObject.Find ("CircleHint2").GetComponent<UnityEngine.UI.Image> ().enabled = false;
 			GameObject.Find("CircleHint2").GetComponent<RectTransform>().anchoredPosition=new Vector2(-21,17);
 		}else if (collisionObject.name == "Scissor1" && gameObject.name == "Scissor1Coll"){
-			MSState.audioClipSound (6, 0);
+			soundEffects.audioClipSound (6, 0);
 			GameObject.Find ("ScissorTray1").tag = "NotMove";
 			gameObject.GetComponent<BoxCollider2D>().enabled = false;
 			collisionObject.transform.localPosition = new Vector3(-137,0,0);
@@ -237,7 +237,7 @@ public partial class CollisionCheck : MonoBehaviour {
 			GameObject.Find ("CircleHint2").GetComponent<RectTransform>().anchoredPosition=new Vector2(31,17);
 			GameObject.Find ("StarParticles").GetComponent<ParticleSystem> ().Play ();
 		}else if (collisionObject.name == "Scissor2" && gameObject.name == "Scissor2Coll"){
-			MSState.audioClipSound (6, 0);
+			soundEffects.audioClipSound (6, 0);
 			GameObject.Find ("ScissorTray2").tag = "NotMove";
 			gameObject.GetComponent<BoxCollider2D> ().enabled = false;
 			collisionObject.transform.localPosition = new Vector3 (137, 0, 0);
@@ -245,7 +245,7 @@ public partial class CollisionCheck : MonoBehaviour {
 			GameObject.Find ("CircleHint2").GetComponent<RectTransform> ().anchoredPosition = new Vector2 (4, 17);
 			GameObject.Find ("StarParticles").GetComponent<ParticleSystem> ().Play ();
 		}else if (collisionObject.name == "GelMove" && gameObject.name == "GelColl"){
-			MSState.audioClipSound (13, 0);
+			soundEffects.audioClipSound (13, 0);
 			GameObject.Find ("GelTray").tag = "NotMove";
 			gameObject.GetComponent<BoxCollider2D>().enabled = false;
 			collisionObject.transform.localPosition = new Vector3 (-65, -127, 0);
@@ -254,7 +254,7 @@ public partial class CollisionCheck : MonoBehaviour {
 			StartCoroutine("GelAnim",collisionObject.gameObject);
 		}else if (collisionObject.name == "NeedleStitchTray"){
 			if (gameObject.name == "stichCollider1"){
-				MSState.audioClipSound (8, 0);
+				soundEffects.audioClipSound (8, 0);
 				// The collider is destroyed rather than disabled, so this stitch point can never
 				// fire again.
 				Destroy (gameObject.GetComponent<BoxCollider2D> ());
@@ -282,7 +282,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				collisionObject.gameObject.GetComponent<TweenPosition>().style=UITweener.Style.PingPong;				
 				StartCoroutine ("StichingAnimationHandler", collisionObject.gameObject);				
 			}else if (gameObject.name == "stichCollider2"){
-				MSState.audioClipSound (8, 0);
+				soundEffects.audioClipSound (8, 0);
 				Destroy (gameObject.GetComponent<BoxCollider2D> ());
 				GameObject.Find ("StarParticles").GetComponent<RectTransform> ().anchoredPosition = gameObject.transform.localPosition;
 				GameObject.Find("stichCollider3").GetComponent<BoxCollider2D>().enabled=true;
@@ -299,7 +299,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				collisionObject.gameObject.GetComponent<TweenPosition>().style=UITweener.Style.PingPong;	
 				StartCoroutine ("StichingAnimationHandler", collisionObject.gameObject);
 			}else if (gameObject.name == "stichCollider3"){
-				MSState.audioClipSound (8, 0);
+				soundEffects.audioClipSound (8, 0);
 				Destroy (gameObject.GetComponent<BoxCollider2D> ());
 				GameObject.Find ("StarParticles").GetComponent<RectTransform> ().anchoredPosition = gameObject.transform.localPosition;
 				GameObject.Find("stichCollider4").GetComponent<BoxCollider2D>().enabled=true;
@@ -316,7 +316,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				collisionObject.gameObject.GetComponent<TweenPosition>().style=UITweener.Style.PingPong;
 				StartCoroutine ("StichingAnimationHandler", collisionObject.gameObject);
 			}else if (gameObject.name == "stichCollider4"){
-				MSState.audioClipSound (8, 0);
+				soundEffects.audioClipSound (8, 0);
 				Destroy (gameObject.GetComponent<BoxCollider2D> ());
 				GameObject.Find ("StarParticles").GetComponent<RectTransform> ().anchoredPosition = gameObject.transform.localPosition;
 				GameObject.Find("stichCollider5").GetComponent<BoxCollider2D>().enabled=true;
@@ -333,7 +333,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				collisionObject.gameObject.GetComponent<TweenPosition>().style=UITweener.Style.PingPong;
 				StartCoroutine ("StichingAnimationHandler", collisionObject.gameObject);
 			}else if (gameObject.name == "stichCollider5"){
-				MSState.audioClipSound (8, 0);
+				soundEffects.audioClipSound (8, 0);
 				Destroy (gameObject.GetComponent<BoxCollider2D> ());
 				GameObject.Find ("StarParticles").GetComponent<RectTransform> ().anchoredPosition = gameObject.transform.localPosition;
 				GameObject.Find("stichCollider6").GetComponent<BoxCollider2D>().enabled=true;
@@ -350,7 +350,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				collisionObject.gameObject.GetComponent<TweenPosition>().style=UITweener.Style.PingPong;
 				StartCoroutine ("StichingAnimationHandler", collisionObject.gameObject);
 			}else if (gameObject.name == "stichCollider6"){
-				MSState.audioClipSound (8, 0);
+				soundEffects.audioClipSound (8, 0);
 				Destroy (gameObject.GetComponent<BoxCollider2D> ());
 				GameObject.Find ("StarParticles").GetComponent<RectTransform> ().anchoredPosition = gameObject.transform.localPosition;
 				StaticVariables.stichCount += 1;
@@ -367,7 +367,7 @@ public partial class CollisionCheck : MonoBehaviour {
 			}			
 		}else if (collisionObject.name == "BandageMove" && gameObject.name == "BandageColl") {
 			GameObject.Find ("BandageTray").tag = "NotMove";
-			MSState.audioClipSound (11, 0);
+			soundEffects.audioClipSound (11, 0);
 			collisionObject.GetComponent<BoxCollider2D>().enabled=false;
 			GameObject.Find ("StarParticles").GetComponent<RectTransform> ().anchoredPosition = new Vector2 (0, 0);
 			collisionObject.GetComponent<RectTransform>().anchoredPosition=new Vector2(-19,212);
@@ -378,8 +378,8 @@ public partial class CollisionCheck : MonoBehaviour {
 			collisionObject.GetComponent<TweenRotation>().duration = 0.5f;
 			StartCoroutine ("BandageAnimation", collisionObject.gameObject);			
 		}else if (collisionObject.name == "Tool1clamp" && gameObject.name=="bone1a"){
-			// The second argument passes 0.5 to audioClipSound. Its meaning is set in MSState.
-			MSState.audioClipSound (6, 0.5f);
+			// The second argument passes 0.5 to audioClipSound. Its meaning is set in soundEffects.
+			soundEffects.audioClipSound (6, 0.5f);
 			collisionObject.tag="NotMove";
 			// The clamp count goes up by one per bone, 3 in total across the sequence.
 			StaticVariables.ClampToolCount += 1;
@@ -400,7 +400,7 @@ public partial class CollisionCheck : MonoBehaviour {
 			iTween.RotateTo(gameObject,iTween.Hash("z",0,"time",1.0,"delay",0.5f));
 			StartCoroutine("clampHandle",collisionObject.gameObject);
 		}else if (collisionObject.name == "Tool1clamp" && gameObject.name == "bone2a"){
-			MSState.audioClipSound (6, 0.5f);
+			soundEffects.audioClipSound (6, 0.5f);
 			collisionObject.tag="NotMove";
 			StaticVariables.ClampToolCount += 1;
 			Destroy(gameObject.GetComponent<BoxCollider2D>());
@@ -417,7 +417,7 @@ public partial class CollisionCheck : MonoBehaviour {
 			iTween.RotateTo(gameObject,iTween.Hash("z",0,"time",1.0,"delay",0.5f));
 			StartCoroutine("clampHandle",collisionObject.gameObject);
 		}else if (collisionObject.name == "Tool1clamp" && gameObject.name == "bone3a"){
-			MSState.audioClipSound (6, 0.5f);
+			soundEffects.audioClipSound (6, 0.5f);
 			collisionObject.GetComponent<BoxCollider2D>().enabled=false;
 			GameObject.Find ("CircleHint3").GetComponent<UnityEngine.UI.Image> ().enabled = false;
 			collisionObject.tag="NotMove";
@@ -430,7 +430,7 @@ public partial class CollisionCheck : MonoBehaviour {
 			iTween.RotateTo(gameObject,iTween.Hash("z",0,"time",1.0,"delay",0.5f));
 			StartCoroutine("clampHandle",collisionObject.gameObject);
 		}else if (collisionObject.name == "bone1" && gameObject.name == "bonesCollideKnee"){
-				MSState.audioClipSound (10, 0.5f);
+				soundEffects.audioClipSound (10, 0.5f);
 				Destroy(collisionObject.GetComponent<BoxCollider2D>());
 				collisionObject.tag="NotMove";
                 collisionObject.GetComponent<RectTransform>().anchoredPosition=new Vector2(-199,374);
@@ -448,7 +448,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					GameObject.Find ("Tool1clamp").tag="Untagged";
 				}
 		}else if (collisionObject.name == "bone2" && gameObject.name == "bonesCollideKnee"){
-				MSState.audioClipSound (10, 0.5f);
+				soundEffects.audioClipSound (10, 0.5f);
 				Destroy(collisionObject.GetComponent<BoxCollider2D>());
 				collisionObject.tag="NotMove";
                 collisionObject.GetComponent<RectTransform>().anchoredPosition=new Vector2(-204,349);
@@ -462,7 +462,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					GameObject.Find ("Tool1clamp").tag="Untagged";
 				}
 		}else if (collisionObject.name == "bone3" && gameObject.name == "bonesCollideKnee"){
-				MSState.audioClipSound (10, 0.5f);
+				soundEffects.audioClipSound (10, 0.5f);
 				Destroy(collisionObject.GetComponent<BoxCollider2D>());
 				collisionObject.tag="NotMove";
                 collisionObject.GetComponent<RectTransform>().anchoredPosition=new Vector2(-181,327);
@@ -476,7 +476,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					GameObject.Find ("Tool1clamp").tag="Untagged";
 				}
 		}else if (collisionObject.name == "bone4" && gameObject.name == "bonesCollideKnee"){
-				MSState.audioClipSound (10, 0.5f);
+				soundEffects.audioClipSound (10, 0.5f);
 				Destroy(collisionObject.GetComponent<BoxCollider2D>());
 				collisionObject.tag="NotMove";
                 collisionObject.GetComponent<RectTransform>().anchoredPosition=new Vector2(-98,335);
@@ -490,7 +490,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					GameObject.Find ("Tool1clamp").tag="Untagged";
 				}
 		}else if (collisionObject.name == "bone5" && gameObject.name == "bonesCollideKnee"){
-				MSState.audioClipSound (10, 0.5f);
+				soundEffects.audioClipSound (10, 0.5f);
 				Destroy(collisionObject.GetComponent<BoxCollider2D>());
 				collisionObject.tag="NotMove";
                 collisionObject.GetComponent<RectTransform>().anchoredPosition=new Vector2(-120,269);
@@ -504,7 +504,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					GameObject.Find ("Tool1clamp").tag="Untagged";
 				}
 		}else if (collisionObject.name == "bone6" && gameObject.name == "bonesCollideKnee"){
-				MSState.audioClipSound (10, 0.5f);
+				soundEffects.audioClipSound (10, 0.5f);
 				Destroy(collisionObject.GetComponent<BoxCollider2D>());
 				collisionObject.tag="NotMove";
                 collisionObject.GetComponent<RectTransform>().anchoredPosition=new Vector2(-79,278);
@@ -518,7 +518,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					GameObject.Find ("Tool1clamp").tag="Untagged";
 				}
 		}else if (collisionObject.name == "bone7" && gameObject.name == "bonesCollideKnee"){
-				MSState.audioClipSound (10, 0.5f);
+				soundEffects.audioClipSound (10, 0.5f);
 				Destroy(collisionObject.GetComponent<BoxCollider2D>());
 				collisionObject.tag="NotMove";
                 collisionObject.GetComponent<RectTransform>().anchoredPosition=new Vector2(-75,326);
@@ -590,7 +590,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				}
 			}
 		}else if (collisionObject.name == "movingEarBud" && gameObject.name == "CottonDirt1") {
-			MSState.audioClipSound (3, 0);
+			soundEffects.audioClipSound (3, 0);
 			Destroy (gameObject.GetComponent<BoxCollider2D> ());
 			GameObject.Find ("EarBudTray").tag = "NotMove";
 			gameObject.GetComponent<UnityEngine.UI.Image> ().CrossFadeAlpha (0.5f, 0.5f, true);
@@ -602,7 +602,7 @@ public partial class CollisionCheck : MonoBehaviour {
 			GameObject.Find ("StarParticles").GetComponent<RectTransform> ().anchoredPosition = gameObject.transform.localPosition + new Vector3 (0, 80, 0);
 			StartCoroutine ("EarBudAnim", gameObject);			
 		}else if (collisionObject.name == "movingEarBud" && gameObject.name == "CottonDirt2") {
-			MSState.audioClipSound (3, 0);
+			soundEffects.audioClipSound (3, 0);
 			Destroy (gameObject.GetComponent<BoxCollider2D> ());
 			GameObject.Find ("EarBudTray").tag = "NotMove";
 			gameObject.GetComponent<UnityEngine.UI.Image> ().CrossFadeAlpha (0.5f, 0.5f, true);
@@ -722,7 +722,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				}
 			}			
 		}else if (collisionObject.name == "movingCamera" && gameObject.name == "CameraColl"){
-				MSState.audioClipSound (4, 0);
+				soundEffects.audioClipSound (4, 0);
 				Destroy (gameObject.GetComponent<BoxCollider2D> ());
 			GameObject.Find ("CameraTray").tag="NotMove";
 				collisionObject.transform.localPosition=new Vector2(-103, -141);
@@ -973,7 +973,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				GameObject.Find ("Hint3").GetComponent<UnityEngine.UI.Image> ().enabled = false;
 			}else if (gameObject.name == "BpCollider") { 	// BP collider with bpCollider }
 			if (collisionObject.name == "movingBP") {
-                MSState.audioClipSound(12, 0);
+                soundEffects.audioClipSound(12, 0);
 				Destroy (gameObject.GetComponent<BoxCollider2D> ());
 				GameObject.Find ("BpToolTray").tag="NotMove";
                 collisionObject.GetComponent<RectTransform>().anchoredPosition=new Vector2(-12,-100);
@@ -994,7 +994,7 @@ public partial class CollisionCheck : MonoBehaviour {
 			}
 		}else if (gameObject.name == "HeartBeatCollider") { 	// HeartBeat collider with Heartcollider }
 			if (collisionObject.name == "movingHeartBeat") {
-                MSState.audioClipSound(5, 0);
+                soundEffects.audioClipSound(5, 0);
 				Destroy (gameObject.GetComponent<BoxCollider2D> ());
                 GameObject.Find("HeartBeatTray").tag = "NotMove";
 				collisionObject.GetComponent<RectTransform> ().anchoredPosition=new Vector2(-2,-210);
@@ -1006,7 +1006,7 @@ public partial class CollisionCheck : MonoBehaviour {
 			}
         }else if (gameObject.name == "HeartBeatColliderPlastic") { 	// HeartBeat collider with Heartcollider }
         if (collisionObject.name == "movingHeartBeat") {
-                MSState.audioClipSound(5, 0);
+                soundEffects.audioClipSound(5, 0);
             Destroy (gameObject.GetComponent<BoxCollider2D> ());
                 GameObject.Find("HeartBeatTray").tag = "NotMove";
             collisionObject.GetComponent<RectTransform> ().anchoredPosition=new Vector2(-2,-210);
@@ -1161,7 +1161,7 @@ public partial class CollisionCheck : MonoBehaviour {
 					StartCoroutine ("InjectionAnimationDestroy", collisionObject.transform.parent.gameObject);
 			}
 	}else if (collisionObject.name == "movingCamera" && gameObject.name == "LipsCameraColl"){
-            MSState.audioClipSound(4, 0);
+            soundEffects.audioClipSound(4, 0);
             Destroy(gameObject.GetComponent<BoxCollider2D>());
 			GameObject.Find ("CameraTray").tag = "NotMove";
             if (StaticVariables.CharacterSelect == 1)
@@ -1210,7 +1210,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				StaticVariables.PimpleCount++;
 				GameObject.Find ("GelPaste1").GetComponent<TweenScale> ().enabled = true;
 				GameObject.Find ("CircleHint1").GetComponent<UnityEngine.UI.Image> ().enabled = false;
-				MSState.audioClipSound (13, 0);
+				soundEffects.audioClipSound (13, 0);
 				collisionObject.gameObject.AddComponent<TweenPosition> ();
 				collisionObject.GetComponent<TweenPosition> ().from = new Vector2 (23, -196);
 				collisionObject.GetComponent<TweenPosition> ().to = new Vector2 (68, -151);
@@ -1218,7 +1218,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				StartCoroutine ("GelAnimScar", collisionObject.gameObject);
 			} else if (gameObject.name == "LazerInjury1b") {
 				GameObject.Find ("GelTray").tag = "NotMove";
-				MSState.audioClipSound (13, 0);
+				soundEffects.audioClipSound (13, 0);
                 gameObject.GetComponent<BoxCollider2D>().enabled=false;
                  StaticVariables.PimpleCount++;
                 GameObject.Find("GelPaste2").GetComponent<TweenScale>().enabled=true;
@@ -1230,7 +1230,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				StartCoroutine ("GelAnimScar",collisionObject.gameObject);
 			} else if (gameObject.name == "LazerInjury1c") {
 				GameObject.Find ("GelTray").tag = "NotMove";
-				MSState.audioClipSound (13, 0);
+				soundEffects.audioClipSound (13, 0);
 				gameObject.GetComponent<BoxCollider2D> ().enabled = false;
 				StaticVariables.PimpleCount++;
 				GameObject.Find ("GelPaste3").GetComponent<TweenScale> ().enabled = true;
@@ -1242,7 +1242,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				StartCoroutine ("GelAnimScar", collisionObject.gameObject);
 			} else if (gameObject.name == "LazerInjury1d") {
 				GameObject.Find ("GelTray").tag = "NotMove";
-				MSState.audioClipSound (13, 0);
+				soundEffects.audioClipSound (13, 0);
 				gameObject.GetComponent<BoxCollider2D> ().enabled = false;
                 GameObject.Find("GelPaste4").GetComponent<TweenScale>().enabled = true;
                 GameObject.Find("CircleHint4").GetComponent<UnityEngine.UI.Image>().enabled = false;
@@ -1254,7 +1254,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				StartCoroutine ("GelAnimScar", collisionObject.gameObject);
 			} else if (gameObject.name == "LazerInjury1e") {
 				GameObject.Find ("GelTray").tag = "NotMove";
-				MSState.audioClipSound (13, 0);
+				soundEffects.audioClipSound (13, 0);
 				gameObject.GetComponent<BoxCollider2D> ().enabled = false;
 				StaticVariables.PimpleCount++;
 				GameObject.Find ("GelPaste5").GetComponent<TweenScale> ().enabled = true;
@@ -1637,7 +1637,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				GameObject.Find ("HandHint").GetComponent<TweenPosition> ().to = new Vector3 (160,184);
 			}else if (collisionObject.name == "GelMove2" && gameObject.name == "GelCream"){
 			Destroy (gameObject.GetComponent<BoxCollider2D> ());
-			MSState.audioClipSound (13, 0);
+			soundEffects.audioClipSound (13, 0);
 			GameObject.Find ("GelTray2").tag = "NotMove";
 				gameObject.GetComponent<UnityEngine.UI.Image> ().enabled = true;
 				gameObject.GetComponent<UnityEngine.UI.Image>().CrossFadeAlpha(1,1,true);
@@ -1648,7 +1648,7 @@ public partial class CollisionCheck : MonoBehaviour {
 		}else if (collisionObject.name == "BandageMove1" && gameObject.name == "BandageCheekColl"){
 			Destroy (gameObject.GetComponent<BoxCollider2D> ());
 			GameObject.Find ("BandageTrayPlastic").tag = "NotMove";
-			MSState.audioClipSound (11, 0);
+			soundEffects.audioClipSound (11, 0);
 			collisionObject.gameObject.AddComponent<TweenPosition>();
 			collisionObject.GetComponent<TweenPosition>().from=new Vector2(173,428);
 			collisionObject.GetComponent<TweenPosition>().to=new Vector2(-99,-88);
@@ -1662,7 +1662,7 @@ public partial class CollisionCheck : MonoBehaviour {
 			StartCoroutine ("movingBack", collisionObject.gameObject);
 		}else if (collisionObject.name == "NeedleStitchTrayPlastic"){
 			if (gameObject.name == "Stitch1"){
-				MSState.audioClipSound (8, 0);
+				soundEffects.audioClipSound (8, 0);
 				gameObject.GetComponent<BoxCollider2D>().enabled=false;
 				GameObject.Find("Stitch2").GetComponent<BoxCollider2D>().enabled=true;
 				collisionObject.transform.SetParent (gameObject.transform.root);
@@ -1680,7 +1680,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				collisionObject.gameObject.GetComponent<TweenPosition>().style=UITweener.Style.PingPong;				
 				StartCoroutine ("StichingAnimationPlastic", collisionObject.gameObject);
 			}else if (gameObject.name == "Stitch2"){
-				MSState.audioClipSound (8, 0);
+				soundEffects.audioClipSound (8, 0);
 				gameObject.GetComponent<BoxCollider2D>().enabled=false;
 				GameObject.Find("Stitch3").GetComponent<BoxCollider2D>().enabled=true;
 				StaticVariables.stichCount += 1;
@@ -1696,7 +1696,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				collisionObject.gameObject.GetComponent<TweenPosition>().style=UITweener.Style.PingPong;	
 				StartCoroutine ("StichingAnimationPlastic", collisionObject.gameObject);
 			}else if (gameObject.name == "Stitch3"){
-				MSState.audioClipSound (8, 0);
+				soundEffects.audioClipSound (8, 0);
 				gameObject.GetComponent<BoxCollider2D>().enabled=false;
 				GameObject.Find("Stitch4").GetComponent<BoxCollider2D>().enabled=true;
 				StaticVariables.stichCount += 1;
@@ -1712,7 +1712,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				collisionObject.gameObject.GetComponent<TweenPosition>().style=UITweener.Style.PingPong;
 				StartCoroutine ("StichingAnimationPlastic", collisionObject.gameObject);
 			}else if (gameObject.name == "Stitch4"){
-				MSState.audioClipSound (8, 0);
+				soundEffects.audioClipSound (8, 0);
 				gameObject.GetComponent<BoxCollider2D>().enabled=false;
 				StaticVariables.stichCount += 1;
 				GameObject.Find ("CircleHint").GetComponent<UnityEngine.UI.Image> ().enabled = false;
@@ -1727,7 +1727,7 @@ public partial class CollisionCheck : MonoBehaviour {
 				StartCoroutine("StichingAnimationPlastic",collisionObject.gameObject);
 			}
 		}else if (collisionObject.name == "MovingScissor" && gameObject.name == "Stitch1"){
-			MSState.audioClipSound (9, 0.5f);
+			soundEffects.audioClipSound (9, 0.5f);
 			Destroy(gameObject.GetComponent<BoxCollider2D>());
 			StaticVariables.stichCount += 1;	
 			GameObject.Find("Stitch2").GetComponent<BoxCollider2D>().enabled=true;
@@ -1737,7 +1737,7 @@ public partial class CollisionCheck : MonoBehaviour {
 			GameObject.Find ("CircleHint").GetComponent<RectTransform> ().anchoredPosition = new Vector2 (104, 259);
 			GameObject.Find ("CircleHint").GetComponent<UnityEngine.UI.Image> ().enabled = false;
 		}else if (collisionObject.name == "MovingScissor" && gameObject.name == "Stitch2"){
-			MSState.audioClipSound (9, 0.5f);
+			soundEffects.audioClipSound (9, 0.5f);
 			Destroy(gameObject.GetComponent<BoxCollider2D>());
 			StaticVariables.stichCount += 1;
 			GameObject.Find("Stitch3").GetComponent<BoxCollider2D>().enabled=true;
@@ -1747,7 +1747,7 @@ public partial class CollisionCheck : MonoBehaviour {
 			GameObject.Find ("CircleHint").GetComponent<RectTransform> ().anchoredPosition = new Vector2 (29, 153);
 			GameObject.Find ("CircleHint").GetComponent<UnityEngine.UI.Image> ().enabled = false;
 		}else if (collisionObject.name == "MovingScissor" && gameObject.name == "Stitch3"){
-			MSState.audioClipSound (9, 0.5f);
+			soundEffects.audioClipSound (9, 0.5f);
 			Destroy(gameObject.GetComponent<BoxCollider2D>());
 			StaticVariables.stichCount += 1;
 			GameObject.Find("Stitch4").GetComponent<BoxCollider2D>().enabled=true;
@@ -1757,7 +1757,7 @@ public partial class CollisionCheck : MonoBehaviour {
 			GameObject.Find ("CircleHint").GetComponent<RectTransform> ().anchoredPosition = new Vector2 (-26, 16);
 			GameObject.Find ("CircleHint").GetComponent<UnityEngine.UI.Image> ().enabled = false;
 		}else if (collisionObject.name == "MovingScissor" && gameObject.name == "Stitch4"){
-			MSState.audioClipSound (9, 0.5f);
+			soundEffects.audioClipSound (9, 0.5f);
 			Destroy(gameObject.GetComponent<BoxCollider2D>());
 			StaticVariables.stichCount += 1;
 			GameObject.Find("ScissorTray").tag="NotMove";

@@ -2,14 +2,14 @@ using UnityEngine;
 
 public partial class CollisionCheck : MonoBehaviour
 {
-	private SoundEffectPlay MSState;
+	private SoundEffectPlay soundEffects;
 	public Sprite circle;
 	private int BpValue;
     // Use this for initialization
     void Start()
     {
         // Needs a scene object named "SoundEffects" carrying SoundEffectPlay, or Start throws.
-        MSState = GameObject.Find("SoundEffects").GetComponent<SoundEffectPlay>();
+        soundEffects = GameObject.Find("SoundEffects").GetComponent<SoundEffectPlay>();
     }
 
 	// Update is called once per frame

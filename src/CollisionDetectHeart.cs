@@ -12,14 +12,14 @@ using System.Collections.Generic;
 /// </summary>
 public class CollisionDetectHeart : MonoBehaviour
 {
-	SoundEffectPlay MSState;
+	SoundEffectPlay soundEffects;
 
 	// Use this for initialization
 	void Start ()
 	{
 		// Looked up once here. Every other object is looked up by name at the moment of use, so
 		// each named object must be active in the hierarchy at that time or the lookup fails.
-		MSState = GameObject.Find ("SoundEffects").GetComponent<SoundEffectPlay> ();
+		soundEffects = GameObject.Find ("SoundEffects").GetComponent<SoundEffectPlay> ();
 	}
 	
 	// Update is called once per frame
@@ -82,7 +82,7 @@ public class CollisionDetectHeart : MonoBehaviour
 		}
 		else if (collisionObject.name == "movingScissor1") {     
 			if (gameObject.name == "scissor1Collider" && !StaticVariables.scissor1Bool) {
-				MSState.audioClipSound (6, 0);
+				soundEffects.audioClipSound (6, 0);
 				StaticVariables.scissor1Bool = true;
 				GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = false;
 				GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = false;
@@ -104,7 +104,7 @@ public class CollisionDetectHeart : MonoBehaviour
 		}
 		else if (collisionObject.name == "movingScissor2") {      
 			if (gameObject.name == "scissor2Collider" && !StaticVariables.scissor2Bool) {   
-				MSState.audioClipSound (6, 0);
+				soundEffects.audioClipSound (6, 0);
 				StaticVariables.scissor2Bool = true;
 				GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = false;
 				GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = false;
@@ -122,7 +122,7 @@ public class CollisionDetectHeart : MonoBehaviour
 			// "ribCage3".
 			if (gameObject.name == "1" || gameObject.name == "2" || gameObject.name == "3" || gameObject.name == "4" ||
 			    gameObject.name == "5" || gameObject.name == "6" || gameObject.name == "7" || gameObject.name == "8") {
-				MSState.audioClipSound (9, 0);
+				soundEffects.audioClipSound (9, 0);
 				GameObject.Find ("HintCircle" + gameObject.name).GetComponent<Image> ().enabled = false;
 				// Disabled so the same rib cannot be cut twice. scissorCountGp3 must reach exactly
 				// 8 in total.
@@ -244,7 +244,7 @@ public class CollisionDetectHeart : MonoBehaviour
 			// Same "1" to "8" naming as the scissor step. staplerCount must reach exactly 8.
 			if (gameObject.name == "1" || gameObject.name == "2" || gameObject.name == "3" || gameObject.name == "4" ||
 			    gameObject.name == "5" || gameObject.name == "6" || gameObject.name == "7" || gameObject.name == "8") {
-				MSState.audioClipSound (10, 0);
+				soundEffects.audioClipSound (10, 0);
 				gameObject.GetComponent<BoxCollider2D> ().enabled = false;
 				GameObject.Find ("trayStapleGp3").tag = "NotMove";
 				collisionObject.tag = "NotMove";
@@ -254,7 +254,7 @@ public class CollisionDetectHeart : MonoBehaviour
 			}
 		}
 		else if (collisionObject.name == "trayNeedle" && gameObject.name == "stichCollider1") {
-			MSState.audioClipSound (8, 0);
+			soundEffects.audioClipSound (8, 0);
 			GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = false;
 			GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = false;
 			GameObject.Find ("CircleHint").transform.localPosition = new Vector2 (-10, -98); 
@@ -327,7 +327,7 @@ public class CollisionDetectHeart : MonoBehaviour
 			collisionObject.transform.localPosition = new Vector2 (-190, -70);
 		}
 		else if (collisionObject.name == "trayNeedle" && gameObject.name == "stichCollider2") {
-			MSState.audioClipSound (8, 0);
+			soundEffects.audioClipSound (8, 0);
 			GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = false;
 			GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = false;
 			GameObject.Find ("CircleHint").transform.localPosition = new Vector2 (-10, -14); 
@@ -350,7 +350,7 @@ public class CollisionDetectHeart : MonoBehaviour
 			StartCoroutine ("StichingAnimationHandler", collisionObject.gameObject);
 		}
 		else if (collisionObject.name == "trayNeedle" && gameObject.name == "stichCollider3") {
-			MSState.audioClipSound (8, 0);
+			soundEffects.audioClipSound (8, 0);
 			GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = false;
 			GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = false;
 			GameObject.Find ("CircleHint").transform.localPosition = new Vector2 (-5, 123); 
@@ -373,7 +373,7 @@ public class CollisionDetectHeart : MonoBehaviour
 			StartCoroutine ("StichingAnimationHandler", collisionObject.gameObject);
 		}
 		else if (collisionObject.name == "trayNeedle" && gameObject.name == "stichCollider4") {
-			MSState.audioClipSound (8, 0);
+			soundEffects.audioClipSound (8, 0);
 			GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = false;
 			GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = false;
 			GameObject.Find ("CircleHint").transform.localPosition = new Vector2 (-5, 285); 
@@ -397,7 +397,7 @@ public class CollisionDetectHeart : MonoBehaviour
 			
 		}
 		else if (collisionObject.name == "trayNeedle" && gameObject.name == "stichCollider5") {
-			MSState.audioClipSound (8, 0);
+			soundEffects.audioClipSound (8, 0);
 			GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = false;
 			GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = false;
 			GameObject.Find ("StartParticles").GetComponent<RectTransform> ().anchoredPosition = new Vector3 (19, 281, -80);

@@ -10,7 +10,7 @@ public class GamePlaySelection : MonoBehaviour {
 
     public GameObject FadeObj;
 
-    private SoundEffectPlay MSState;
+    private SoundEffectPlay soundEffects;
 
     public GameObject GeneralCategory;
     public GameObject PlasticSurgeryCategory;
@@ -67,7 +67,7 @@ public class GamePlaySelection : MonoBehaviour {
 
        // This needs an active "SoundEffects" object holding SoundEffectPlay. Every button handler
        // below uses it.
-       MSState = GameObject.Find("SoundEffects").GetComponent<SoundEffectPlay>(); 
+       soundEffects = GameObject.Find("SoundEffects").GetComponent<SoundEffectPlay>(); 
 
 
 
@@ -94,7 +94,7 @@ public class GamePlaySelection : MonoBehaviour {
     /// </summary>
     public void SelectedGeneralGamePlay(int select)
     {
-        MSState.audioClipSound(0, 0); 
+        soundEffects.audioClipSound(0, 0); 
 
         StaticVariables.SelectedGeneralCategory = select;
 
@@ -106,7 +106,7 @@ public class GamePlaySelection : MonoBehaviour {
 
     public void SelectedPlasticSurgeryGamePlay(int select)
     {
-        MSState.audioClipSound(0, 0); 
+        soundEffects.audioClipSound(0, 0); 
 
         StaticVariables.SelectedPlasticSurgeryCategory = select;
         // Procedure 2 skips character selection (see FadeAnimFinish), so the character is fixed to
@@ -126,7 +126,7 @@ public class GamePlaySelection : MonoBehaviour {
     }
     public void SelectedHeartSurgeryGamePlay(int select)
     {
-        MSState.audioClipSound(0, 0); 
+        soundEffects.audioClipSound(0, 0); 
 
         StaticVariables.SelectedHeartSurgeryCategory = select;
         FadeObj.SetActive(true);
@@ -140,7 +140,7 @@ public class GamePlaySelection : MonoBehaviour {
     {
         if (PlayerPrefs.GetInt("TotalCoins") >= 200)
         {
-            MSState.audioClipSound(0, 0); 
+            soundEffects.audioClipSound(0, 0); 
 
             PlayerPrefs.SetInt("UnlockLipsSurgeryGP", 1);
             GameObject.Find("UnlockCoinsButton1").SetActive(false);
@@ -156,7 +156,7 @@ public class GamePlaySelection : MonoBehaviour {
     {
         if (PlayerPrefs.GetInt("TotalCoins") >= 200)
         {
-            MSState.audioClipSound(0, 0); 
+            soundEffects.audioClipSound(0, 0); 
 
             PlayerPrefs.SetInt("UnlockScarSurgeryGP", 1);
             GameObject.Find("UnlockCoinsButton2").SetActive(false);
@@ -189,7 +189,7 @@ public class GamePlaySelection : MonoBehaviour {
     public void musicButton(RectTransform image)
     {
 
-        MSState.audioClipSound(0, 0); 
+        soundEffects.audioClipSound(0, 0); 
         print("Music");
   
             // This toggles on the saved value, not on whether music is playing. 0 pauses and
@@ -218,7 +218,7 @@ public class GamePlaySelection : MonoBehaviour {
 
     public void settingBtnClick()
     {
-        MSState.audioClipSound(0, 0); 
+        soundEffects.audioClipSound(0, 0); 
         // The button stays disabled until the slide finishes. settigAnimFinish turns it back on.
         GameObject.Find("SettingButton").GetComponent<UnityEngine.UI.Button>().interactable = false;
         if (settingClick)
@@ -286,7 +286,7 @@ public class GamePlaySelection : MonoBehaviour {
 
     public void HomeButton()
     {
-        MSState.audioClipSound(0, 0); 
+        soundEffects.audioClipSound(0, 0); 
 
         Application.LoadLevel("SelectionCategory");
     }

@@ -18,7 +18,7 @@ public class MainMenuScript : PELDERIXNetworkHandlerDelegate {
 
     public GameObject FadeObject;
 
-    private SoundEffectPlay MSState;
+    private SoundEffectPlay soundEffects;
 
 
 
@@ -30,7 +30,7 @@ public class MainMenuScript : PELDERIXNetworkHandlerDelegate {
 
     void Start () {
 
-        MSState = GameObject.Find("SoundEffects").GetComponent<SoundEffectPlay>(); 
+        soundEffects = GameObject.Find("SoundEffects").GetComponent<SoundEffectPlay>(); 
 
         FadeObject.GetComponent<EasyTween>().OpenCloseObjectAnimation();
 
@@ -102,7 +102,7 @@ public class MainMenuScript : PELDERIXNetworkHandlerDelegate {
 
     public void PlayButtonPress()
     {
-        MSState.audioClipSound(0, 0); 
+        soundEffects.audioClipSound(0, 0); 
 
         FadeObject.SetActive(true);
         FadeObject.GetComponent<EasyTween>().OpenCloseObjectAnimation();
@@ -118,13 +118,13 @@ public class MainMenuScript : PELDERIXNetworkHandlerDelegate {
     public void MoreApps()
     {
 
-        MSState.audioClipSound(0, 0); 
+        soundEffects.audioClipSound(0, 0); 
         Application.OpenURL(AdNetworkID_Android.MORE_APPS_URL);
     }
 
     public void RateApp()
     {
-        MSState.audioClipSound(0, 0); 
+        soundEffects.audioClipSound(0, 0); 
         Application.OpenURL(AdNetworkID_Android.RateApp_URL);
     }
 

@@ -13,7 +13,7 @@ public class TouchTool : MonoBehaviour {
 	
 
 	public GameObject FadeObj;
-	SoundEffectPlay MSState;
+	SoundEffectPlay soundEffects;
 
 	/// <summary>
 	/// Set by BeginDrag and read by Drag, EndDrag and KnifeDrag.
@@ -43,7 +43,7 @@ public class TouchTool : MonoBehaviour {
 	void Start () {
 		// Plays the fade when the screen opens.
 		FadeObj.GetComponent<EasyTween>().OpenCloseObjectAnimation ();
-		MSState = GameObject.Find ("SoundEffects").GetComponent<SoundEffectPlay> ();
+		soundEffects = GameObject.Find ("SoundEffects").GetComponent<SoundEffectPlay> ();
 
 		// Coins show with at least two digits: 5 shows as "05", 123 as "123". A missing key reads
 		// as 0 and shows "00".
@@ -1047,7 +1047,7 @@ public class TouchTool : MonoBehaviour {
 	/// </summary>
 	public void dropperPointerDownKnee(RectTransform image){
 		if (StaticVariables.dropperCollide) {
-			MSState.audioClipSound (7, 0f);
+			soundEffects.audioClipSound (7, 0f);
 			StaticVariables.dropperCollide = false;
 			StartCoroutine ("DropperImageChangeKnee");
 			GameObject.Find ("drop").GetComponent<Image> ().enabled = true;
@@ -1128,7 +1128,7 @@ public class TouchTool : MonoBehaviour {
 	/// </summary>
 	public void dropperPointerDown(RectTransform image){
 		if (StaticVariables.dropperCollide) {
-			MSState.audioClipSound (7, 0f);
+			soundEffects.audioClipSound (7, 0f);
 			StaticVariables.dropperCollide = false;
 			if (GameObject.Find ("movingDropperKidney")) {
 				StartCoroutine ("DropperImageChangeKidney");
@@ -1406,7 +1406,7 @@ public class TouchTool : MonoBehaviour {
 
 	// Music Settings Button
 	public void musicButton(RectTransform image){
-		MSState.audioClipSound (0, 0f);
+		soundEffects.audioClipSound (0, 0f);
 		print ("Music");
 		if (PlayerPrefs.GetInt("Music") == 0) {
 			GameObject.Find ("BackgroundMusic").GetComponent<AudioSource>().Pause();
@@ -1420,7 +1420,7 @@ public class TouchTool : MonoBehaviour {
 	}
 	// Setting Button Click
 	public void settingBtnClick(){
-		MSState.audioClipSound (0, 0f);
+		soundEffects.audioClipSound (0, 0f);
 		GameObject.Find ("SettingButton").GetComponent<Button> ().interactable = false;
 		if (settingClick) {
 			settingClick = false;
@@ -1528,7 +1528,7 @@ public class TouchTool : MonoBehaviour {
 	/// Static fields outlive scene loads, so StaticVariables is reset before leaving.
 	/// </summary>
 	public void HomeButton(){
-		MSState.audioClipSound (0, 0f);
+		soundEffects.audioClipSound (0, 0f);
 		StaticVariables.resetAllVariables ();
 		Application.LoadLevel ("SelectionCategory");
 	}
